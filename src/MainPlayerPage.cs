@@ -226,8 +226,8 @@ if (ckb.Visibility != Visibility.Visible)
 var glowAnimation = dro(Localizer.avw(1201079997));
 var mGlowAnimation = glowAnimation.Clone();
 
-mGlowAnimation.Begin(cjz);
 mGlowAnimation.Completed += cmp;
+mGlowAnimation.Begin(cjz);
 var animation = new ThicknessAnimation(new Thickness(0, 0, -40, 0), TimeSpan.FromMilliseconds(300));
 cjz.BeginAnimation(MarginProperty, animation);
 

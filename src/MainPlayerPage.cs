@@ -111,11 +111,11 @@ bm.agu();
 DateTime Ndt = DateTime.Now;
 DateTime? shotdown = null;
 if(clw.dsi()){
-if(clw.dfo() > Ndt.Hour || clw.dfp() > Ndt.Minute)
+if(nldt.Date.AddHours(clw.dfo()).AddMinutes(clw.dfp()) > Ndt)
 shotdown = new DateTime(nldt.Year, nldt.Month, nldt.Day, clw.dfo(), clw.dfp(), 0);
 }
 if(clw.dsk()){
-if(!(clw.dsh() < Ndt.Hour) || !(clw.dsj() < Ndt.Minute)){
+if(nsdt.Date.AddHours(clw.dsh()).AddMinutes(clw.dsj() + 1) > Ndt){
 var edt = new DateTime(nsdt.Year, nsdt.Month, nsdt.Day, clw.dsh(), clw.dsj(), 0);
 bm.agu(edt, shotdown);
 cku.Text = string.Format(Localizer.avw(1201109677),edt.ToString(CultureInfo.InvariantCulture));

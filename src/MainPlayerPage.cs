@@ -37,17 +37,17 @@ NotificationMessage = Localizer.avw(1201107810) + newfile.SafeFileName();
 private void OnTimerElapsed(object d, EventArgs e){
 if(!bm.doh()){
 chf.Stop();
-UiDispatcher.qp(new Action(cnd));
+UiDispatcher.qp(cnd);
 }else{
 switch(bm.doi()){
 case PlaybackState.Paused:
-UiDispatcher.qp(new Action(cne));
+UiDispatcher.qp(cne);
 return;
 case PlaybackState.Stopped:
-UiDispatcher.qp(new Action(cnf));
+UiDispatcher.qp(cnf);
 return;
 }
-UiDispatcher.qp(new Action(cng));
+UiDispatcher.qp(cng);
 }
 }
 private void OnRepeatModeClick(object d, RoutedEventArgs e){
@@ -83,9 +83,7 @@ OnStopRecordingClick(null,new RoutedEventArgs());
 }
 }
 private void OnTimerPickerCancelled(object d, RoutedEventArgs e){
-var GlowAnimation = dro(Localizer.avw(1201108438));
-var MGlowAnimation = GlowAnimation.Clone();
-MGlowAnimation.Begin(clw);
+dro(Localizer.avw(1201108438)).Clone().Begin(clw);
 if(!clw.dsk()){
 chf.Stop();
 cku.Visibility = Visibility.Collapsed;
@@ -97,9 +95,7 @@ bm.agu(PlaybackState.Stopped);
 }
 
 private void OnTimerPickerAccepted(object d, RoutedEventArgs e){
-var GlowAnimation = dro(Localizer.avw(1201108438));
-var MGlowAnimation = GlowAnimation.Clone();
-MGlowAnimation.Begin(clw);
+dro(Localizer.avw(1201108438)).Clone().Begin(clw);
 
 DateTime nsdt = clw.dsg();
 DateTime nldt = clw.dfn();
@@ -135,22 +131,16 @@ if(!chf.IsEnabled){
 clw.dfm();
 bm.agu();
 }
-var GlowAnimation = dro(Localizer.avw(1201109690));
-var MGlowAnimation = GlowAnimation.Clone();
-MGlowAnimation.Begin(clw);
+dro(Localizer.avw(1201109690)).Clone().Begin(clw);
 }
 }
 private void OnShowFlyoutClick(object d, RoutedEventArgs e){
 if(cgw.IsMediaLoaded){
-var GlowAnimation = dro(Localizer.avw(1201109690));
-var MGlowAnimation = GlowAnimation.Clone();
-MGlowAnimation.Begin(clx);
+dro(Localizer.avw(1201109690)).Clone().Begin(clx);
 }
 }
 private void OnFlyoutClose(object d, RoutedEventArgs e){
-var GlowAnimation = dro(Localizer.avw(1201108438));
-var MGlowAnimation = GlowAnimation.Clone();
-MGlowAnimation.Begin(clx);
+dro(Localizer.avw(1201108438)).Clone().Begin(clx);
 }
 
 
@@ -223,17 +213,14 @@ if(ckb.Visibility != Visibility.Visible)TogglePlaylistPanel();
 private void TogglePlaylistPanel(){
 if (ckb.Visibility != Visibility.Visible)
 {
-var glowAnimation = dro(Localizer.avw(1201079997));
-var mGlowAnimation = glowAnimation.Clone();
-
-mGlowAnimation.Completed += cmp;
-mGlowAnimation.Begin(cjz);
+var glowAnimation = dro(Localizer.avw(1201079997)).Clone();
+glowAnimation.Completed += cmp;
+glowAnimation.Begin(cjz);
 var animation = new ThicknessAnimation(new Thickness(0, 0, -40, 0), TimeSpan.FromMilliseconds(300));
 cjz.BeginAnimation(MarginProperty, animation);
 
 ckb.Visibility = Visibility.Visible;
-var glowAnimation2 = dro(Localizer.avw(1201109604));
-glowAnimation2.Begin(ckb);
+dro(Localizer.avw(1201109604)).Begin(ckb);
 var animation2 = new ThicknessAnimation(new Thickness(0), TimeSpan.FromMilliseconds(300));
 ckb.BeginAnimation(MarginProperty, animation2);
 
@@ -281,21 +268,20 @@ cgw.Pause();
 
 var snapshot = cgw.InputVideoFrameDataResolution;
 var snaptime = cgw.Time.ToString("hhmmss", CultureInfo.InvariantCulture);
-var snapshotPath = AppHost.SettingsStore.Instance.MediaLibrary + SnapFolder + DateTime.Now.ToString("yyyyMMdd") + Localizer.avw(1201093832) + libmpv.Extensions.StringExtensions.SafeFileName(MediaInfo.ilnib()) + snaptime + Localizer.avw(1201109929);
+var snapshotPath = AppHost.SettingsStore.Instance.MediaLibrary + SnapFolder + DateTime.Now.ToString("yyyyMMdd") + Localizer.avw(1201093832) + MediaInfo.ilnib().SafeFileName() + snaptime + Localizer.avw(1201109929);
 var sdprov = new SnapDataProvider(snapshotPath, (int)snapshot.Width, (int)snapshot.Height);
 await cgw.GenSnapshotAsync(sdprov);
 
 if(wasp)
 cgw.Play();
 
-NotificationMessage = Localizer.avw(1201109511) + libmpv.Extensions.StringExtensions.SafeFileName(sdprov.FileWritten);
+NotificationMessage = Localizer.avw(1201109511) + sdprov.FileWritten.SafeFileName();
 }
 private void OnClosePlaylistClick(object d, RoutedEventArgs e){
 var glowAnimation = dro(Localizer.avw(1201079997)).Clone();
 glowAnimation.Completed += cmq;
 glowAnimation.Begin(ckb);
-var xs =  AppHost.SettingsStore.Instance.PlaylistWidth  - AppHost.SettingsStore.Instance.PlaylistWidth * 2;
-var animation = new ThicknessAnimation(new Thickness(0, 0, xs, 0), TimeSpan.FromMilliseconds(300));
+var animation = new ThicknessAnimation(new Thickness(0, 0, -AppHost.SettingsStore.Instance.PlaylistWidth, 0), TimeSpan.FromMilliseconds(300));
 ckb.BeginAnimation(MarginProperty, animation);
 
 NotificationMessage = Localizer.avw(1201109595);

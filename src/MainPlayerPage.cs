@@ -52,23 +52,23 @@ UiDispatcher.qp(cng);
 }
 private void OnRepeatModeClick(object d, RoutedEventArgs e){
 switch(AppHost.SettingsStore.Instance.RepeatMode){
-case 0:
+case (int)RepeatMode.None:
 cma(RepeatMode.One);
-AppHost.SettingsStore.Instance.RepeatMode = 1;
+AppHost.SettingsStore.Instance.RepeatMode = (int)RepeatMode.One;
 clf.Data = (Geometry) FindResource(Localizer.avw(1201107561));
 NotificationMessage = Localizer.avw(1201109869);
 AppHost.ToastService.aia(Localizer.avw(1201109882));
 break;
-case 1:
+case (int)RepeatMode.One:
 cma(RepeatMode.All);
-AppHost.SettingsStore.Instance.RepeatMode = 2;
+AppHost.SettingsStore.Instance.RepeatMode = (int)RepeatMode.All;
 clf.Data = (Geometry) FindResource(Localizer.avw(1201107568));
 NotificationMessage = Localizer.avw(1201109805);
 AppHost.ToastService.aia(Localizer.avw(1201109818));
 break;
 default:
 cma(RepeatMode.None);
-AppHost.SettingsStore.Instance.RepeatMode = 0;
+AppHost.SettingsStore.Instance.RepeatMode = (int)RepeatMode.None;
 clf.Data = (Geometry) FindResource(Localizer.avw(1201107614));
 NotificationMessage = Localizer.avw(1201109741);
 AppHost.ToastService.aia(Localizer.avw(1201109754));

@@ -97,28 +97,28 @@ bm.agu(PlaybackState.Stopped);
 private void OnTimerPickerAccepted(object d, RoutedEventArgs e){
 dro(Localizer.avw(1201108438)).Clone().Begin(clw);
 
-DateTime nsdt = clw.dsg();
-DateTime nldt = clw.dfn();
+DateTime startDate = clw.dsg();
+DateTime endDate = clw.dfn();
 if(chf.IsEnabled){
 chf.Stop();
 cku.Visibility = Visibility.Collapsed;
 bm.agu();
 }
-DateTime Ndt = DateTime.Now;
-DateTime? shotdown = null;
+DateTime now = DateTime.Now;
+DateTime? end = null;
 if(clw.dsi()){
-if(nldt.Date.AddHours(clw.dfo()).AddMinutes(clw.dfp()) > Ndt)
-shotdown = new DateTime(nldt.Year, nldt.Month, nldt.Day, clw.dfo(), clw.dfp(), 0);
+if(endDate.Date.AddHours(clw.dfo()).AddMinutes(clw.dfp()) > now)
+end = new DateTime(endDate.Year, endDate.Month, endDate.Day, clw.dfo(), clw.dfp(), 0);
 }
 if(clw.dsk()){
-if(nsdt.Date.AddHours(clw.dsh()).AddMinutes(clw.dsj() + 1) > Ndt){
-var edt = new DateTime(nsdt.Year, nsdt.Month, nsdt.Day, clw.dsh(), clw.dsj(), 0);
-bm.agu(edt, shotdown);
-cku.Text = string.Format(Localizer.avw(1201109677),edt.ToString(CultureInfo.InvariantCulture));
+if(startDate.Date.AddHours(clw.dsh()).AddMinutes(clw.dsj() + 1) > now){
+var start = new DateTime(startDate.Year, startDate.Month, startDate.Day, clw.dsh(), clw.dsj(), 0);
+bm.agu(start, end);
+cku.Text = string.Format(Localizer.avw(1201109677),start.ToString(CultureInfo.InvariantCulture));
 chf.Start();
 cku.Visibility = Visibility.Visible;
-}else if(shotdown != null){
-bm.agu(Ndt, shotdown);
+}else if(end != null){
+bm.agu(now, end);
 cku.Visibility = Visibility.Visible;
 chf.Start();
 }
@@ -262,17 +262,17 @@ cku.Margin = new Thickness(0, 120, 30, 0);
 private async void OnSnapshotClick(object d, RoutedEventArgs e){
 NotificationMessage = Localizer.avw(1201109526);
 
-var wasp = cgw.IsPlaying;
-if(wasp)
+var wasPlaying = cgw.IsPlaying;
+if(wasPlaying)
 cgw.Pause();
 
-var snapshot = cgw.InputVideoFrameDataResolution;
+var resolution = cgw.InputVideoFrameDataResolution;
 var snaptime = cgw.Time.ToString("hhmmss", CultureInfo.InvariantCulture);
 var snapshotPath = AppHost.SettingsStore.Instance.MediaLibrary + SnapFolder + DateTime.Now.ToString("yyyyMMdd") + Localizer.avw(1201093832) + MediaInfo.ilnib().SafeFileName() + snaptime + Localizer.avw(1201109929);
-var sdprov = new SnapDataProvider(snapshotPath, (int)snapshot.Width, (int)snapshot.Height);
+var sdprov = new SnapDataProvider(snapshotPath, (int)resolution.Width, (int)resolution.Height);
 await cgw.GenSnapshotAsync(sdprov);
 
-if(wasp)
+if(wasPlaying)
 cgw.Play();
 
 NotificationMessage = Localizer.avw(1201109511) + sdprov.FileWritten.SafeFileName();
@@ -301,17 +301,17 @@ ckx.Visibility = newsize < 480 ? Visibility.Collapsed : Visibility.Visible;
 }
 private void OnResizeGripMouseDown(object d, MouseButtonEventArgs e)
 {
-var img = d as Grid;
-if (img == null) return;
+var grid = d as Grid;
+if (grid == null) return;
 cje = true;
-img.CaptureMouse();
+grid.CaptureMouse();
 }
 private void OnResizeGripMouseUp(object d, MouseButtonEventArgs e)
 {
-var img = d as Grid;
-if (img == null) return;
+var grid = d as Grid;
+if (grid == null) return;
 cje = false;
-img.ReleaseMouseCapture();
+grid.ReleaseMouseCapture();
 }
 private void OnResizeGripMouseMove(object d, MouseEventArgs e)
 {

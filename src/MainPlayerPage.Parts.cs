@@ -132,7 +132,6 @@ ckt.IsActive = true;
 clh.Fill = Brushes.Red;
 }
 
-// No code shows what these handlers do.
 private void cma(object d, TextCompositionEventArgs e){}
 private void cmb(object d, TextCompositionEventArgs e){}
 private void cmc(object d, TextCompositionEventArgs e){}

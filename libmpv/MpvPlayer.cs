@@ -23,40 +23,40 @@ Height = height;
 }
 
 public static class MediaInfo{
-internal static MpvPlayer cur;
+internal static MpvPlayer current;
 public static string ilnib(){
-return cur.Get("media-title");
+return current.Get("media-title");
 }
 }
 
 public sealed class MpvPlayer : IDisposable{
 [DllImport("mpv")] static extern IntPtr mpv_create();
-[DllImport("mpv")] static extern int mpv_initialize(IntPtr h);
-[DllImport("mpv")] static extern void mpv_terminate_destroy(IntPtr h);
+[DllImport("mpv")] static extern int mpv_initialize(IntPtr handle);
+[DllImport("mpv")] static extern void mpv_terminate_destroy(IntPtr handle);
 [DllImport("mpv")] static extern void mpv_free(IntPtr d);
-[DllImport("mpv")] static extern int mpv_set_option_string(IntPtr h, byte[] name, byte[] data);
-[DllImport("mpv")] static extern int mpv_set_property_string(IntPtr h, byte[] name, byte[] data);
-[DllImport("mpv")] static extern IntPtr mpv_get_property_string(IntPtr h, byte[] name);
-[DllImport("mpv")] static extern int mpv_command(IntPtr h, IntPtr[] args);
+[DllImport("mpv")] static extern int mpv_set_option_string(IntPtr handle, byte[] name, byte[] data);
+[DllImport("mpv")] static extern int mpv_set_property_string(IntPtr handle, byte[] name, byte[] data);
+[DllImport("mpv")] static extern IntPtr mpv_get_property_string(IntPtr handle, byte[] name);
+[DllImport("mpv")] static extern int mpv_command(IntPtr handle, IntPtr[] args);
 
-readonly IntPtr h;
+readonly IntPtr handle;
 
 public MpvPlayer(IntPtr wid){
-h = mpv_create();
+handle = mpv_create();
 if(wid == IntPtr.Zero){
-mpv_set_option_string(h, U("vo"), U("null"));
+mpv_set_option_string(handle, Utf8("vo"), Utf8("null"));
 }else{
-mpv_set_option_string(h, U("wid"), U(wid.ToInt64().ToString(CultureInfo.InvariantCulture)));
+mpv_set_option_string(handle, Utf8("wid"), Utf8(wid.ToInt64().ToString(CultureInfo.InvariantCulture)));
 }
-mpv_initialize(h);
+mpv_initialize(handle);
 }
 
-static byte[] U(string d){
+static byte[] Utf8(string d){
 return Encoding.UTF8.GetBytes(d + "\0");
 }
 
 internal string Get(string name){
-var p = mpv_get_property_string(h, U(name));
+var p = mpv_get_property_string(handle, Utf8(name));
 if(p == IntPtr.Zero)return null;
 var n = 0;
 while(Marshal.ReadByte(p, n) != 0)n++;
@@ -67,17 +67,17 @@ return Encoding.UTF8.GetString(b);
 }
 
 void Set(string name, object value){
-mpv_set_property_string(h, U(name), U(Convert.ToString(value, CultureInfo.InvariantCulture)));
+mpv_set_property_string(handle, Utf8(name), Utf8(Convert.ToString(value, CultureInfo.InvariantCulture)));
 }
 
 void Command(params string[] args){
-var a = args.Select(d => GCHandle.Alloc(U(d), GCHandleType.Pinned)).ToArray();
-mpv_command(h, a.Select(d => d.AddrOfPinnedObject()).Concat(new[]{IntPtr.Zero}).ToArray());
+var a = args.Select(d => GCHandle.Alloc(Utf8(d), GCHandleType.Pinned)).ToArray();
+mpv_command(handle, a.Select(d => d.AddrOfPinnedObject()).Concat(new[]{IntPtr.Zero}).ToArray());
 foreach(var p in a)p.Free();
 }
 
 public void Load(string file){
-MediaInfo.cur = this;
+MediaInfo.current = this;
 Command("loadfile", file);
 }
 
@@ -116,6 +116,6 @@ p.FileWritten = p.File;
 });
 }
 
-public void Dispose() => mpv_terminate_destroy(h);
+public void Dispose() => mpv_terminate_destroy(handle);
 }
 }

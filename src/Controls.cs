@@ -5,12 +5,12 @@ using System.Windows.Forms.Integration;
 
 namespace App.Player{
 public class DroppedFileEventArgs : EventArgs{
-readonly string f;
+readonly string file;
 public DroppedFileEventArgs(string d){
-f = d;
+file = d;
 }
 public string ayk(){
-return f;
+return file;
 }
 }
 

@@ -4,10 +4,10 @@ using System.Xml.Serialization;
 
 namespace AppHost{
 public class SettingsStore{
-static SettingsStore i;
-public static SettingsStore Instance => i ?? (i = Load(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "App", "settings.xml")));
+static SettingsStore instance;
+public static SettingsStore Instance => instance ?? (instance = Load(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "App", "settings.xml")));
 
-string f;
+string file;
 public int RepeatMode{get;set;}
 public double Contrast{get;set;}
 public double Brightness{get;set;}
@@ -22,12 +22,12 @@ var s = new SettingsStore();
 if(File.Exists(d)){
 using(var r = File.OpenRead(d))s = (SettingsStore)new XmlSerializer(typeof(SettingsStore)).Deserialize(r);
 }
-s.f = d;
+s.file = d;
 return s;
 }
 public void Save(){
-Directory.CreateDirectory(Path.GetDirectoryName(f));
-using(var w = File.Create(f))new XmlSerializer(typeof(SettingsStore)).Serialize(w, this);
+Directory.CreateDirectory(Path.GetDirectoryName(file));
+using(var w = File.Create(file))new XmlSerializer(typeof(SettingsStore)).Serialize(w, this);
 }
 }
 }

@@ -3,31 +3,31 @@ using libmpv.Host;
 
 namespace App.Player{
 public class SleepTimer{
-DateTime? s;
-DateTime? n;
-PlaybackState? f;
+DateTime? start;
+DateTime? end;
+PlaybackState? state;
 
 public void agu(){
-s = null;
-n = null;
-f = null;
+start = null;
+end = null;
+state = null;
 }
 public void agu(PlaybackState d){
-f = d;
+state = d;
 }
 public void agu(DateTime d, DateTime? e){
-s = d;
-n = e;
-f = null;
+start = d;
+end = e;
+state = null;
 }
 public bool doh(){
-return s != null;
+return start != null;
 }
 public PlaybackState doi(){
-if(f != null)return f.Value;
+if(state != null)return state.Value;
 var t = DateTime.Now;
-if(t < s)return PlaybackState.Paused;
-if(t >= n)return PlaybackState.Stopped;
+if(t < start)return PlaybackState.Paused;
+if(t >= end)return PlaybackState.Stopped;
 return PlaybackState.Playing;
 }
 }

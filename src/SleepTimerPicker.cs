@@ -4,17 +4,17 @@ using System.Windows.Controls;
 
 namespace App.Player{
 public class SleepTimerPicker : UserControl{
-readonly CheckBox sc = new CheckBox{Content = "Start"}, ec = new CheckBox{Content = "End"};
-readonly DatePicker sd = new DatePicker(), ed = new DatePicker();
-readonly ComboBox sh = Box(24), sm = Box(60), eh = Box(24), em = Box(60);
+readonly CheckBox startCheck = new CheckBox{Content = "Start"}, endCheck = new CheckBox{Content = "End"};
+readonly DatePicker startDate = new DatePicker(), endDate = new DatePicker();
+readonly ComboBox startHour = Box(24), startMinute = Box(60), endHour = Box(24), endMinute = Box(60);
 public event RoutedEventHandler Accepted, Cancelled;
 
 public SleepTimerPicker(){
 var ok = new Button{Content = "OK"};
-var no = new Button{Content = "Cancel"};
+var cancel = new Button{Content = "Cancel"};
 ok.Click += (d, e) => Accepted?.Invoke(this, e);
-no.Click += (d, e) => Cancelled?.Invoke(this, e);
-Content = new StackPanel{Children = {Row(sc, sd, sh, sm), Row(ec, ed, eh, em), Row(ok, no)}};
+cancel.Click += (d, e) => Cancelled?.Invoke(this, e);
+Content = new StackPanel{Children = {Row(startCheck, startDate, startHour, startMinute), Row(endCheck, endDate, endHour, endMinute), Row(ok, cancel)}};
 }
 static ComboBox Box(int d){
 return new ComboBox{ItemsSource = Enumerable.Range(0, d)};
@@ -25,20 +25,20 @@ foreach(var c in d)r.Children.Add(c);
 return r;
 }
 
-public bool dsk() => sc.IsChecked == true;
-public bool dsi() => ec.IsChecked == true;
-public DateTime dsg() => sd.SelectedDate.Value;
-public DateTime dfn() => ed.SelectedDate.Value;
-public int dsh() => sh.SelectedIndex;
-public int dsj() => sm.SelectedIndex;
-public int dfo() => eh.SelectedIndex;
-public int dfp() => em.SelectedIndex;
+public bool dsk() => startCheck.IsChecked == true;
+public bool dsi() => endCheck.IsChecked == true;
+public DateTime dsg() => startDate.SelectedDate.Value;
+public DateTime dfn() => endDate.SelectedDate.Value;
+public int dsh() => startHour.SelectedIndex;
+public int dsj() => startMinute.SelectedIndex;
+public int dfo() => endHour.SelectedIndex;
+public int dfp() => endMinute.SelectedIndex;
 public void dfm(){
 var t = DateTime.Now;
-sc.IsChecked = ec.IsChecked = false;
-sd.SelectedDate = ed.SelectedDate = t.Date;
-sh.SelectedIndex = eh.SelectedIndex = t.Hour;
-sm.SelectedIndex = em.SelectedIndex = t.Minute;
+startCheck.IsChecked = endCheck.IsChecked = false;
+startDate.SelectedDate = endDate.SelectedDate = t.Date;
+startHour.SelectedIndex = endHour.SelectedIndex = t.Hour;
+startMinute.SelectedIndex = endMinute.SelectedIndex = t.Minute;
 }
 }
 }
